@@ -5,7 +5,7 @@ public class MissedCount : MonoBehaviour {
     public static AudioSource ss;
     void Start()
     {
-       
+        ss = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame

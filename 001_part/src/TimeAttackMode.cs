@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TimeAttackMode : MonoBehaviour
+{
+    public static bool level_cleared;
+}

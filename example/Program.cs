@@ -87,15 +87,17 @@ Text info = levelScript.InfoText.AddComponent<Text>();
 levelScript.InfoPannel = Panel();
 level.SendMessage("Start");
 Time.deltaTime = 1f;
-int[] frames = { 5000, 10000, 10000, 10000, 10000, 10000, 10000, 10000, 20000, 40000, 48000, 48000 };
-foreach (int score in frames) {
+Action<int> levelFrame = score => {
 	PlayerPrefs.SetInt("PScore", score);
 	level.SendMessage("Update");
 	Console.WriteLine("PScore " + score + ": level " + GoalKeeperLevel.share.level + ", info window " + levelScript.InfoWindo.activeSelf + ", gk_1 " + PlayerPrefs.GetInt("gk_1") + ", missionSuccess " + MyGoalKeeprLevel.missionSuccess + ", panel x " + levelScript.InfoPannel.anchoredPosition3D.x + ", notice \"" + info.text + "\"");
-}
+};
+foreach (int score in new[] { 5000, 10000, 10000, 10000, 10000, 10000, 10000, 10000, 20000, 40000, 48000, 48000 })
+	levelFrame(score);
 levelScript.OKGo();
-level.SendMessage("Update");
 Console.WriteLine("OKGo: araceunlock " + PlayerPrefs.GetInt("araceunlock") + ", missionSuccess " + MyGoalKeeprLevel.missionSuccess + ", panel x " + levelScript.InfoPannel.anchoredPosition3D.x);
+foreach (int score in new[] { 48700, 49500, 60000 })
+	levelFrame(score);
 
 // A keeper shuttling between two points at 4 units a second, half a second a frame.
 GameObject shuttle = new GameObject();
@@ -115,6 +117,7 @@ foreach (string name in new[] { "grass", "net" }) {
 	target.AddComponent<Renderer>().material.mainTexture = new Texture { name = name };
 	changetexture swap = new GameObject().AddComponent<changetexture>();
 	swap.triggerTarget = target;
+	swap.originalTex = target.GetComponent<Renderer>().material.mainTexture;
 	swap.replacementTex = new Texture { name = name + " hit" };
 	Console.Write("texture swap: " + target.GetComponent<Renderer>().material.mainTexture.name);
 	swap.gameObject.SendMessage("OnTriggerEnter", ball);

@@ -43,7 +43,7 @@ public abstract class EngineTest : IDisposable
 		OnlyTimeAttack.yourscore = ArcadeMode.yourscore = DontMissTimer.yourscore = 0;
 		OnlyTimeAttack.MyStatus = null;
 		OnlyTimeAttack.time = 0;
-		OnlyTimeAttack.GameEnd = ArcadeMode.isEnd = DontMissTimer.GameEnd = TimeAttackMode.level_cleared = false;
+		OnlyTimeAttack.GameEnd = ArcadeMode.isEnd = TimeAttackMode.level_cleared = false;
 		MyGoalKeeprLevel.missionSuccess = false;
 		GoalKeeperLevel.share = null;
 	}

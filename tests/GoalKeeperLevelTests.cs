@@ -149,6 +149,6 @@ public class GoalKeeperLevelTests : EngineTest
 		Assert.True(MyGoalKeeprLevel.missionSuccess);
 		Assert.False(OnlyTimeAttack.GameEnd);
 		level.OKGo();
-		Assert.True(DontMissTimer.GameEnd);
+		Assert.True(OnlyTimeAttack.GameEnd);
 	}
 }

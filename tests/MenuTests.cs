@@ -86,6 +86,11 @@ public class MenuTests : EngineTest
 		Assert.Equal(1245, menu.existPannel.anchoredPosition3D.x);
 		Assert.Equal(0, menu.mainpannel.anchoredPosition3D.x);
 
+		menu.gameObject.SendMessage("Update");
+		Assert.Equal("ad: show (no ad network)\nad: load (no ad network)\n", output.ToString());
+		Assert.Equal(1245, menu.existPannel.anchoredPosition3D.x);
+		Assert.Equal(0, menu.mainpannel.anchoredPosition3D.x);
+
 		menu.no();
 		Assert.Equal(0, menu.existPannel.anchoredPosition3D.x);
 		Assert.Equal(530, menu.mainpannel.anchoredPosition3D.x);

@@ -1,10 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The don't-miss mode's score and end flag.
+/// The don't-miss mode's score.
 /// </summary>
 public class DontMissTimer : MonoBehaviour
 {
     public static int yourscore;
-    public static bool GameEnd;
 }

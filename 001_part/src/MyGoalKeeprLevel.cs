@@ -467,7 +467,7 @@ print ("out condition 1 true" + PlayerPrefs.GetInt ("gk_1"));
 		}
 		if (Application.loadedLevelName == "1.Shoot _timer") {
 			print (missionSuccess);
-			DontMissTimer.GameEnd= true;
+			OnlyTimeAttack.GameEnd= true;
 			PlayerPrefs.SetInt ("dontmiss", 1);
 			missionSuccess = false;
 			StartCoroutine(TweenCall("XAxis", InfoPannel, 1303f, 0.8f, 0.0f));

@@ -27,8 +27,8 @@ public class MyMenu : MonoBehaviour {
 	/// </summary>
 	public void soundOn()
 	{
-		PlayerPrefs.SetInt ("SoundOff", 1);
-		PlayerPrefs.SetInt ("SoundOn", 0);
+		PlayerPrefs.SetInt ("SoundOff", 0);
+		PlayerPrefs.SetInt ("SoundOn", 1);
 		AudioListener.pause = false;
 		SoundON.SetActive (false);
 		SoundOff.SetActive (true);
@@ -68,7 +68,7 @@ public class MyMenu : MonoBehaviour {
 	}
 
 	public void no(){
-
+		ispress = false;
 		StartCoroutine(TweenCall("XAxis", existPannel, -1245f, 0.8f, 0.0f));
 		StartCoroutine(TweenCall("XAxis", mainpannel, 530f, 0.8f, 0.0f));
 
@@ -106,9 +106,10 @@ public class MyMenu : MonoBehaviour {
 	
 
 		// Escape shows an ad, loads the next one, then slides the exit panel in and the main panel
-		// out. no() reverses exactly these offsets, so a second Escape before no() shifts both
-		// panels twice.
-		if (Input.GetKeyDown (KeyCode.Escape)) {
+		// out. no() reverses exactly these offsets; ispress keeps a second Escape before no() from
+		// shifting both panels twice.
+		if (Input.GetKeyDown (KeyCode.Escape) && !ispress) {
+			ispress = true;
 			StartAppWrapper.showAd ();
 			StartAppWrapper.loadAd ();
 
